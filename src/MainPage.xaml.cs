@@ -82,7 +82,7 @@ namespace fingerpaint
                     line.Stroke = new SolidColorBrush(Color.FromArgb(0xFF, 0xFF, 0x00, 0x00));
 
                 else if (colour == "gray")
-                    line.Stroke = new SolidColorBrush(Color.FromArgb(0xFF, 0x00, 0xFF, 0xFF));
+                    line.Stroke = new SolidColorBrush(Color.FromArgb(0xFF, 0x80, 0x80, 0x80));
 
                 else if (colour == "orange")
                     line.Stroke = new SolidColorBrush(Color.FromArgb(0xFF, 0xFF, 0x78, 0x00));

@@ -52,7 +52,7 @@ namespace fingerpaint.Tests
         }
 
         [Theory]
-        [InlineData("gray", "#FF00FFFF")]
+        [InlineData("gray", "#FF808080")]
         [InlineData("red", "#FFFF0000")]
         [InlineData("blue", "#FF0000FF")]
         [InlineData("orange", "#FFFF7800")]
